@@ -1,0 +1,121 @@
+using UnityEngine;
+using System.Collections.Generic;
+
+namespace PitchDetector{
+	public class Detector{
+
+		public Detector(){
+
+		}
+
+		int sampleRate, kLowerf, kUpperf;
+
+		public void setSampleRate(int sampleRate){ //Usually 44100 Hz
+			this.sampleRate = sampleRate;
+			init();
+		}
+
+		public void setBoundaries(int kLowerBoundary, int kUpperBoundary){
+			kLowerf = kLowerBoundary;
+			kUpperf = kUpperBoundary;
+			init();
+		}
+
+		/// <summary>
+		/// Index 0 is the newest result; needs index+1 entries.
+		/// </summary>
+		public float lastFrequency(int index){
+			return kArray[kArray.Count-1-index].f0;
+		}
+
+		void init(){ //Calculus for kLower and kUpper
+			// Both bounds must be positive; otherwise lags 24 to 164 stay.
+			if(kLowerf > 0 && kUpperf > 0){
+				kLower = (int)((sampleRate/kLowerf)+0.5);
+				kUpper = (int)((sampleRate/kUpperf)+0.5);
+			}
+		}
+
+		int kLower = 24, kUpper = 164;
+
+		public void DetectPitch(float[] samples){
+
+			init();
+
+			List<Result> Rktot = new List<Result>();
+
+			for(int i = 0; i < samples.Length; i++){
+
+				float value = samples[i];
+
+				circularBuffer.Add(value);
+
+			}
+			// Only the newest 500 samples are correlated.
+			if(circularBuffer.Count > circularBufferMax){
+				circularBuffer.RemoveRange(0, circularBuffer.Count - circularBufferMax);
+			}
+		
+
+			for (int i=kLower;i<=kUpper;i++){ 
+				float tmp = 0;
+				for (int j=0;j<circularBuffer.Count-i;j++){
+					tmp+=circularBuffer[j]*circularBuffer[j+i]; 
+				}
+				Rktot.Add(new Result(0, tmp)); 
+			}
+			
+			int optLag=Rktot.Count-1;
+			float Rk0=Rktot[Rktot.Count-1].value; 
+			
+			// Scans from the largest lag down and stops at the first lag that is non-negative and
+			// at least 90% of the largest-lag value, or at index 0.
+			while (optLag > 0 && ((Rktot[optLag].value/Rk0)<.90 || Rktot[optLag].value<0)){ //.90 originally
+				optLag--; 
+			}
+			
+			int SmplLag = optLag+kLower+1;
+			float f0 = sampleRate/SmplLag;
+
+			AddkArray(f0, circularBuffer[circularBuffer.Count-1]);
+			Rktot.Clear();
+
+		}
+
+		const int kArrayMax = 1500;
+
+		bool AddkArray(float f0, float val){
+
+			bool inserted = false;
+			if(kArray.Count>0){
+				// Keeps at most 1501 results.
+				if(kArray.Count > kArrayMax){
+					kArray.RemoveAt(0);
+				} 
+					kArray.Add(new Result(f0,val));
+					inserted = true;
+			}else{
+				kArray.Add(new Result(f0,val));
+				inserted = true;
+			}
+			return inserted;
+		}
+		
+		const int circularBufferMax = 500;
+		List<float> circularBuffer = new List<float>();
+
+		List<Result> kArray = new List<Result>();
+
+		class Result{
+			public float f0;
+			public float value;
+			
+			public Result(float f0, float value){
+				this.f0 = f0;
+				this.value = value;
+			}
+		}
+
+	}
+
+}
