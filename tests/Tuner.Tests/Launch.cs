@@ -1,0 +1,53 @@
+// Test helpers: a tone WAV for the microphone, a prefs file, and a launch of the example's scene.
+using System;
+using System.IO;
+using NAudio.Wave;
+using Xunit;
+
+// The engine's scene, clock and files are one per process, as in a Unity player.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+static class Launch{
+
+	static readonly string folder = Directory.CreateTempSubdirectory("tuner").FullName;
+
+	/// <summary>
+	/// Tones one after another, with some second harmonic, in a WAV that the microphone records.
+	/// </summary>
+	public static void Microphone(int rate, params (double hertz, double seconds)[] tones){
+		string path = Path.Combine(folder, Guid.NewGuid() + ".wav");
+		using(WaveFileWriter writer = new WaveFileWriter(path, new WaveFormat(rate, 16, 1))){
+			double phase = 0;
+			foreach((double hertz, double seconds) in tones){
+				for(int i = 0; i < seconds * rate; i++){
+					phase += 2 * Math.PI * hertz / rate;
+					writer.WriteSample((float)(0.5 * Math.Sin(phase) + 0.2 * Math.Sin(2 * phase)));
+				}
+			}
+		}
+		Environment.SetEnvironmentVariable("MICROPHONE_WAV", path);
+	}
+
+	/// <summary>
+	/// A new prefs file holding these lines ("key\ttype\tvalue"); none at all when there are none.
+	/// </summary>
+	public static string Prefs(params string[] lines){
+		string path = Path.Combine(folder, Guid.NewGuid() + ".txt");
+		if(lines.Length > 0){
+			File.WriteAllLines(path, lines);
+		}
+		Environment.SetEnvironmentVariable("PLAYERPREFS_FILE", path);
+		return path;
+	}
+
+	/// <summary>
+	/// The example's scene on a 44100 Hz tone and a new prefs file, after the frames given.
+	/// </summary>
+	public static Main Tuner(double hertz, int frames, params string[] prefs){
+		Microphone(44100, (hertz, 10));
+		Prefs(prefs);
+		Main tuner = Scene.Build();
+		Commands.Run(tuner, "frames " + frames);
+		return tuner;
+	}
+}
