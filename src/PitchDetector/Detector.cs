@@ -68,13 +68,16 @@ namespace PitchDetector{
 			int optLag=Rktot.Count-1;
 			float Rk0=Rktot[Rktot.Count-1].value; 
 			
-			// Scans from the largest lag down and stops at the first lag that is non-negative and
-			// at least 90% of the largest-lag value, or at index 0.
-			while (optLag > 0 && ((Rktot[optLag].value/Rk0)<.90 || Rktot[optLag].value<0)){ //.90 originally
-				optLag--; 
+			// Scans from the largest lag down and keeps the lag with the largest value, the
+			// smallest such lag on a tie.
+			for (int i=optLag-1;i>=0;i--){
+				if (Rktot[i].value>=Rk0){
+					Rk0=Rktot[i].value;
+					optLag=i;
+				}
 			}
 			
-			int SmplLag = optLag+kLower+1;
+			int SmplLag = optLag+kLower;
 			float f0 = sampleRate/SmplLag;
 
 			AddkArray(f0, circularBuffer[circularBuffer.Count-1]);
