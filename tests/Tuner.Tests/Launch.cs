@@ -41,6 +41,27 @@ static class Launch{
 	}
 
 	/// <summary>
+	/// What a later launch finds stored, with the default settings.
+	/// </summary>
+	public static string[] Stored(int appStarts, string isReviewed){
+		return new[]{ "AppStarts\tint\t" + appStarts, "IsReviewed\tstring\t" + isReviewed, "Tuning\tfloat\t2", "Smoothing\tfloat\t1",
+			"ErraticFrequencyTolerance\tfloat\t1.002", "SamplesForAveraging\tfloat\t3",
+			"BackgroundRed\tfloat\t0.29", "BackgroundGreen\tfloat\t0.88", "BackgroundBlue\tfloat\t1" };
+	}
+
+	/// <summary>
+	/// Runs the example's commands and returns what they printed.
+	/// </summary>
+	public static string Run(Main tuner, params string[] commands){
+		StringWriter output = new StringWriter();
+		Console.SetOut(output);
+		foreach(string command in commands){
+			Commands.Run(tuner, command);
+		}
+		return output.ToString();
+	}
+
+	/// <summary>
 	/// The example's scene on a 44100 Hz tone and a new prefs file, after the frames given.
 	/// </summary>
 	public static Main Tuner(double hertz, int frames, params string[] prefs){

@@ -20,14 +20,10 @@ public class TuningTests{
 		Assert.Equal(("441.00 Hz", "A", "440 Hz"), (Label("Frequency"), Label("Note"), Label("Note/Hertz")));
 		Assert.InRange(NeedleAngle(), -2.8f, -0.5f);
 
-		GameObject.Find("SliderTuning").GetComponent<Slider>().value = 1;
-		tuner.ChangeTuning();
-		Commands.Run(tuner, "frames 1");
+		Launch.Run(tuner, "slide SliderTuning 1", "frames 1");
 		Assert.Equal(("A", "432 Hz"), (Label("Note"), Label("Note/Hertz")));
 
-		GameObject.Find("SliderTuning").GetComponent<Slider>().value = 3;
-		tuner.ChangeTuning();
-		Commands.Run(tuner, "frames 1");
+		Launch.Run(tuner, "slide SliderTuning 3", "frames 1");
 		Assert.Equal(("A", "444 Hz"), (Label("Note"), Label("Note/Hertz")));
 	}
 
