@@ -108,6 +108,7 @@ public class Main : MonoBehaviour {
 		// The detector reads AudioSource output, so it gets the output sample rate rather than the
 		// rate the microphone records at.
 		pitchDetector.setSampleRate(AudioSettings.outputSampleRate);
+		detectionsMade = new int[maxDetectionsAllowed];
 
 		//Make sure Review Popup is hidden.
 		GameObject.Find("Review").GetComponent<CanvasGroup>().alpha = 0;
@@ -1139,6 +1140,9 @@ public class Main : MonoBehaviour {
 	   		GameObject.Find("Frequency").GetComponent<Text>().text = string.Empty;
 	   		Needle.transform.rotation = Quaternion.Euler(0, 0, 0);
 	   	}
+	   	// The frame's note in whole hertz, for findMode.
+	   	detectionsMade[detectionPointer] = (int)DetectedNote;
+	   	detectionPointer = (detectionPointer+1) % cumulativeDetections;
 	   	// Every SamplesForAveraging frames the average restarts from the raw reading. This lets it
 	   	// follow a real pitch change that the tolerance check keeps rejecting. With 3 it fires on
 	   	// frames 3, 6 and 9. The test is a float modulo, so a fractional setting fires only where

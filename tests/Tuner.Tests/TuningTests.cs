@@ -52,4 +52,17 @@ public class TuningTests{
 		Assert.Equal(("331.00 Hz", "G"), (Label("Frequency"), Label("Note")));
 		Assert.DoesNotContain("Erratic", output.ToString());
 	}
+
+	[Fact]
+	public void ModeOfTheRecentNotesFollowsTheTone(){
+		Launch.Microphone(44100, (440, 1), (330, 1));
+		Launch.Prefs();
+		Main tuner = Scene.Build();
+		Launch.Run(tuner, "frames 30");
+		Assert.Equal(440, tuner.findMode());
+
+		// 330 Hz is heard from frame 62 on.
+		Launch.Run(tuner, "frames 62");
+		Assert.Equal(329, tuner.findMode());
+	}
 }
