@@ -83,7 +83,7 @@ namespace UnityEngine{
 		/// True only in the frame the key went down.
 		/// </summary>
 		public static bool GetKeyDown(KeyCode key){
-			return key != KeyCode.None && Player.keyDown == key;
+			return Player.keyDown == key;
 		}
 	}
 

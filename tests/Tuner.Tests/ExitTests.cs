@@ -5,10 +5,6 @@ using Xunit;
 
 public class ExitTests{
 
-	static string PrefsFile(){
-		return File.ReadAllText(Environment.GetEnvironmentVariable("PLAYERPREFS_FILE"));
-	}
-
 	[Fact]
 	public void PauseStopsAndSavesAndResumeRecordsAgain(){
 		Main tuner = Launch.Tuner(440, 10);
@@ -18,7 +14,7 @@ public class ExitTests{
 		Launch.Run(tuner, "pause");
 		Assert.False(source.isPlaying);
 		Assert.Equal(0, Microphone.GetPosition(tuner.selectedDevice));
-		Assert.Contains("AppStarts\tint\t1", PrefsFile());
+		Assert.Contains("AppStarts\tint\t1", Launch.PrefsFile());
 
 		Assert.Contains("Frequency: 441.00 Hz", Launch.Run(tuner, "resume", "frames 10"));
 		Assert.True(source.isPlaying);
@@ -44,7 +40,7 @@ public class ExitTests{
 	public void AcceptedReviewIsStoredThenOpensTheStoreAfterTheAnimation(){
 		Main tuner = Launch.Tuner(440, 2, Launch.Stored(2, "No"));
 		string waited = Launch.Run(tuner, "press Escape", "click AcceptedReview", "frames 20");
-		Assert.Contains("IsReviewed\tstring\tYes", PrefsFile());
+		Assert.Contains("IsReviewed\tstring\tYes", Launch.PrefsFile());
 		Assert.DoesNotContain("OpenURL", waited);
 
 		Assert.EndsWith("OpenURL market://details?id=com.example.fattuner\nquit\n", Launch.Run(tuner, "frames 20"));
@@ -56,7 +52,7 @@ public class ExitTests{
 		string output = Launch.Run(tuner, "press Escape", "click NotAcceptedReview", "frames 40");
 		Assert.EndsWith("quit\n", output);
 		Assert.DoesNotContain("OpenURL", output);
-		Assert.Contains("IsReviewed\tstring\tNo", PrefsFile());
+		Assert.Contains("IsReviewed\tstring\tNo", Launch.PrefsFile());
 
 		for(int launch = 4; launch <= 6; launch++){
 			tuner = Scene.Build();

@@ -40,6 +40,10 @@ static class Launch{
 		return path;
 	}
 
+	public static string PrefsFile(){
+		return File.ReadAllText(Environment.GetEnvironmentVariable("PLAYERPREFS_FILE"));
+	}
+
 	/// <summary>
 	/// What a later launch finds stored, with the default settings.
 	/// </summary>

@@ -4,10 +4,6 @@ using Xunit;
 
 public class MenuTests{
 
-	static string PrefsFile(){
-		return File.ReadAllText(Environment.GetEnvironmentVariable("PLAYERPREFS_FILE"));
-	}
-
 	[Fact]
 	public void MenuPlaysItsAnimationsAndClosingStoresEverySetting(){
 		Main tuner = Launch.Tuner(440, 1);
@@ -16,7 +12,7 @@ public class MenuTests{
 
 		Assert.Contains("Playing: Canvas/Main MainIn; Canvas/Options MenuOut", Launch.Run(tuner, "click HideMenu", "show"));
 		Assert.Contains("Tuning\tfloat\t2\nSmoothing\tfloat\t1\nErraticFrequencyTolerance\tfloat\t1.002\nSamplesForAveraging\tfloat\t3\n"
-			+ "BackgroundRed\tfloat\t0.29\nBackgroundGreen\tfloat\t0.88\nBackgroundBlue\tfloat\t1", PrefsFile());
+			+ "BackgroundRed\tfloat\t0.29\nBackgroundGreen\tfloat\t0.88\nBackgroundBlue\tfloat\t1", Launch.PrefsFile());
 	}
 
 	[Fact]
@@ -30,7 +26,7 @@ public class MenuTests{
 
 		Launch.Run(tuner, "click HideMenu");
 		Assert.Contains("Tuning\tfloat\t3\nSmoothing\tfloat\t4\nErraticFrequencyTolerance\tfloat\t1.05\nSamplesForAveraging\tfloat\t4\n"
-			+ "BackgroundRed\tfloat\t0.5", PrefsFile());
+			+ "BackgroundRed\tfloat\t0.5", Launch.PrefsFile());
 	}
 
 	[Fact]
@@ -38,10 +34,10 @@ public class MenuTests{
 		Main tuner = Launch.Tuner(440, 1);
 		Launch.Run(tuner, "slide SliderTuning 3", "slide SliderNeedleSpeed 4", "slide SliderTolerance 1.05", "slide SliderSamples 4",
 			"slide SliderBlue 0.5", "click HideMenu");
-		string stored = PrefsFile();
+		string stored = Launch.PrefsFile();
 
 		Assert.Contains("SliderTuning=2 SliderNeedleSpeed=1 SliderTolerance=1.002 SliderSamples=3 SliderRed=0.29 SliderGreen=0.88 SliderBlue=0.5 Handle=3",
 			Launch.Run(tuner, "click RestoreDefaults", "show"));
-		Assert.Equal(stored, PrefsFile());
+		Assert.Equal(stored, Launch.PrefsFile());
 	}
 }

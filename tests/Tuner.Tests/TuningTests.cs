@@ -1,30 +1,15 @@
-using System.IO;
-using UnityEngine;
-using UnityEngine.UI;
 using Xunit;
 
 public class TuningTests{
 
-	static string Label(string name){
-		return GameObject.Find(name).GetComponent<Text>().text;
-	}
-
-	static float NeedleAngle(){
-		Quaternion needle = GameObject.Find("Needle").transform.rotation;
-		return 2 * (float)System.Math.Atan2(needle.z, needle.w) * 180 / (float)System.Math.PI;
-	}
-
 	[Fact]
 	public void ShowsTheNearestNoteOfTheTuningAndTurnsTheNeedle(){
 		Main tuner = Launch.Tuner(440, 60);
-		Assert.Equal(("441.00 Hz", "A", "440 Hz"), (Label("Frequency"), Label("Note"), Label("Note/Hertz")));
-		Assert.InRange(NeedleAngle(), -2.8f, -0.5f);
+		// A reading of 441 is sharp: the needle turns a little below zero, toward -2.8 degrees.
+		Assert.Matches(@"^Frequency: 441\.00 Hz  Note: A  Hertz: 440 Hz  Needle: -[12]\.\d$", Commands.Labels());
 
-		Launch.Run(tuner, "slide SliderTuning 1", "frames 1");
-		Assert.Equal(("A", "432 Hz"), (Label("Note"), Label("Note/Hertz")));
-
-		Launch.Run(tuner, "slide SliderTuning 3", "frames 1");
-		Assert.Equal(("A", "444 Hz"), (Label("Note"), Label("Note/Hertz")));
+		Assert.Contains("Note: A  Hertz: 432 Hz", Launch.Run(tuner, "slide SliderTuning 1", "frames 1"));
+		Assert.Contains("Note: A  Hertz: 444 Hz", Launch.Run(tuner, "slide SliderTuning 3", "frames 1"));
 	}
 
 	[Fact]
@@ -32,25 +17,20 @@ public class TuningTests{
 		Launch.Microphone(44100, (330, 1), (440, 1));
 		Launch.Prefs();
 		Main tuner = Scene.Build();
-		StringWriter output = new StringWriter();
-		System.Console.SetOut(output);
 
 		// Frame n has played (n - 1) * 735 samples: frame 62 is the first to hear only 440 Hz.
-		Commands.Run(tuner, "frames 62");
-		Assert.Contains("Erratic Frequency: 441", output.ToString());
-		Assert.Equal(("441.00 Hz", "E"), (Label("Frequency"), Label("Note")));
+		string risen = Launch.Run(tuner, "frames 62");
+		Assert.Contains("Erratic Frequency: 441", risen);
+		Assert.Contains("Frequency: 441.00 Hz  Note: E ", risen);
 		// Frame 63 is a multiple of SamplesForAveraging, 3: the average restarts after its note.
-		Commands.Run(tuner, "frames 1");
-		Assert.Equal("E", Label("Note"));
-		Commands.Run(tuner, "frames 1");
-		Assert.Equal("A", Label("Note"));
+		Assert.Contains("Note: E ", Launch.Run(tuner, "frames 1"));
+		Assert.Contains("Note: A ", Launch.Run(tuner, "frames 1"));
 
 		// Frame 122 is the first to hear the file's 330 Hz again: a step down is averaged at once.
-		Commands.Run(tuner, "frames 57");
-		output.GetStringBuilder().Clear();
-		Commands.Run(tuner, "frames 1");
-		Assert.Equal(("331.00 Hz", "G"), (Label("Frequency"), Label("Note")));
-		Assert.DoesNotContain("Erratic", output.ToString());
+		Launch.Run(tuner, "frames 57");
+		string fallen = Launch.Run(tuner, "frames 1");
+		Assert.StartsWith("Frequency: 331.00 Hz  Note: G ", fallen);
+		Assert.DoesNotContain("Erratic", fallen);
 	}
 
 	[Fact]
