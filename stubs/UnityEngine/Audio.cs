@@ -60,11 +60,11 @@ namespace UnityEngine{
 		/// </summary>
 		public void GetOutputData(float[] samples, int channel){
 			long played = (long)Math.Round((Time.time - playTime) * AudioSettings.outputSampleRate);
+			bool sounds = isPlaying && !mute && clip != null;
 			for(int i = 0; i < samples.Length; i++){
 				long output = played - samples.Length + i;
-				long position = clip == null ? 0 : output * clip.frequency / AudioSettings.outputSampleRate;
-				bool sounds = isPlaying && !mute && clip != null && output >= 0 && (loop || position < clip.samples);
-				samples[i] = sounds ? clip.Sample(position) * volume : 0;
+				long position = sounds ? output * clip.frequency / AudioSettings.outputSampleRate : 0;
+				samples[i] = sounds && output >= 0 && (loop || position < clip.samples) ? clip.Sample(position) * volume : 0;
 			}
 		}
 	}

@@ -5,13 +5,12 @@ using Xunit;
 public class DetectorTests{
 
 	/// <summary>
-	/// A window of a tone with some second harmonic, as Update hands it over, from phase 0.
+	/// A window of the tests' tone, as Update hands it over, from phase 0.
 	/// </summary>
 	static float[] Window(double hertz){
 		float[] samples = new float[4410];
 		for(int i = 0; i < samples.Length; i++){
-			double phase = 2 * Math.PI * hertz * (i + 1) / 44100;
-			samples[i] = (float)(0.5 * Math.Sin(phase) + 0.2 * Math.Sin(2 * phase));
+			samples[i] = Launch.Tone(2 * Math.PI * hertz * (i + 1) / 44100);
 		}
 		return samples;
 	}

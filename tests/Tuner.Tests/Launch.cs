@@ -12,7 +12,14 @@ static class Launch{
 	static readonly string folder = Directory.CreateTempSubdirectory("tuner").FullName;
 
 	/// <summary>
-	/// Tones one after another, with some second harmonic, in a WAV that the microphone records.
+	/// A tone with some second harmonic, at a phase in radians.
+	/// </summary>
+	public static float Tone(double phase){
+		return (float)(0.5 * Math.Sin(phase) + 0.2 * Math.Sin(2 * phase));
+	}
+
+	/// <summary>
+	/// Tones one after another in a WAV that the microphone records.
 	/// </summary>
 	public static void Microphone(int rate, params (double hertz, double seconds)[] tones){
 		string path = Path.Combine(folder, Guid.NewGuid() + ".wav");
@@ -21,7 +28,7 @@ static class Launch{
 			foreach((double hertz, double seconds) in tones){
 				for(int i = 0; i < seconds * rate; i++){
 					phase += 2 * Math.PI * hertz / rate;
-					writer.WriteSample((float)(0.5 * Math.Sin(phase) + 0.2 * Math.Sin(2 * phase)));
+					writer.WriteSample(Tone(phase));
 				}
 			}
 		}
