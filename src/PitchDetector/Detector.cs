@@ -31,8 +31,8 @@ namespace PitchDetector{
 		void init(){ //Calculus for kLower and kUpper
 			// Both bounds must be positive; otherwise lags 24 to 164 stay.
 			if(kLowerf > 0 && kUpperf > 0){
-				kLower = (int)((sampleRate/kLowerf)+0.5);
-				kUpper = (int)((sampleRate/kUpperf)+0.5);
+				kLower = (int)(((float)sampleRate/kLowerf)+0.5);
+				kUpper = (int)(((float)sampleRate/kUpperf)+0.5);
 			}
 		}
 
@@ -78,7 +78,7 @@ namespace PitchDetector{
 			}
 			
 			int SmplLag = optLag+kLower;
-			float f0 = sampleRate/SmplLag;
+			float f0 = (float)sampleRate/SmplLag;
 
 			AddkArray(f0, circularBuffer[circularBuffer.Count-1]);
 			Rktot.Clear();

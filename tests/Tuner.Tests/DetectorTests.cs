@@ -35,10 +35,10 @@ public class DetectorTests{
 		detector.setSampleRate(44100);
 		detector.DetectPitch(Window(260));
 		// Below the default lags 24..164, the largest lag wins.
-		Assert.Equal(268, detector.lastFrequency(0));
+		Assert.Equal(44100f/164, detector.lastFrequency(0));
 
 		detector.setBoundaries(2000, 250);
 		detector.DetectPitch(Window(260));
-		Assert.Equal(260, detector.lastFrequency(0));
+		Assert.Equal(44100f/169, detector.lastFrequency(0));
 	}
 }

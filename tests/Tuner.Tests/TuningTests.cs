@@ -29,7 +29,7 @@ public class TuningTests{
 		// Frame 122 is the first to hear the file's 330 Hz again: a step down is averaged at once.
 		Launch.Run(tuner, "frames 57");
 		string fallen = Launch.Run(tuner, "frames 1");
-		Assert.StartsWith("Frequency: 331.00 Hz  Note: G ", fallen);
+		Assert.StartsWith("Frequency: 331.58 Hz  Note: G ", fallen);
 		Assert.DoesNotContain("Erratic", fallen);
 	}
 
