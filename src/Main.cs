@@ -368,10 +368,10 @@ public class Main : MonoBehaviour {
 	   	if(AvgFrequency == 0){
 	   		AvgFrequency = Frequency;
 	   	}
-	   	// A reading that rises above the average by more than the tolerance ratio is only logged
-	   	// and kept out of the average. With the default 1.002 and an average of 440 Hz, anything
-	   	// above 440.88 Hz is left out.
-	   	if(Frequency/AvgFrequency > ErraticFrequencyTolerance || Frequency/AvgFrequency < -ErraticFrequencyTolerance){
+	   	// A reading that rises or falls from the average by more than the tolerance ratio is only
+	   	// logged and kept out of the average. With the default 1.002 and an average of 440 Hz,
+	   	// anything above 440.88 Hz or below 439.12 Hz is left out.
+	   	if(Frequency/AvgFrequency > ErraticFrequencyTolerance || Frequency/AvgFrequency < 1/ErraticFrequencyTolerance){
 	   		//Something is wrong, possibly and octave or noise
 	   		print("Erratic Frequency: "+Frequency);
 	   	}else{
@@ -1318,8 +1318,8 @@ public class Main : MonoBehaviour {
 		if(Init){
 			GameObject.Find("SliderTolerance").GetComponent<Slider>().value = ErraticFrequencyTolerance;
 		}else{
-			// This is the ratio used in Update. A value of 1 or less rejects any rise at all over
-			// the average.
+			// This is the ratio used in Update. A value of 1 rejects any change at all from the
+			// average.
 			ErraticFrequencyTolerance = GameObject.Find("SliderTolerance").GetComponent<Slider>().value;
 		}
 	}

@@ -23,7 +23,8 @@ public class ExitTests{
 
 	[Fact]
 	public void ExitShowsTheAdExceptOnReviewLaunches(){
-		Main tuner = Launch.Tuner(440, 2);
+		// The first frame hears nothing yet; by the third the average has restarted from the tone.
+		Main tuner = Launch.Tuner(440, 3);
 		Assert.Equal("Advertisement: no ad network here, no ad shown\nquit\n", Launch.Run(tuner, "press Escape"));
 		Assert.Contains("Review: alpha=0 blocksRaycasts=False", Launch.Run(tuner, "show"));
 

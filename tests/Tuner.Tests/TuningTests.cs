@@ -13,7 +13,7 @@ public class TuningTests{
 	}
 
 	[Fact]
-	public void KeepsAnErraticRiseOutOfTheAverageUntilItRestarts(){
+	public void KeepsAnErraticRiseOrFallOutOfTheAverageUntilItRestarts(){
 		Launch.Microphone(44100, (330, 1), (440, 1));
 		Launch.Prefs();
 		Main tuner = Scene.Build();
@@ -26,11 +26,11 @@ public class TuningTests{
 		Assert.Contains("Note: E ", Launch.Run(tuner, "frames 1"));
 		Assert.Contains("Note: A ", Launch.Run(tuner, "frames 1"));
 
-		// Frame 122 is the first to hear the file's 330 Hz again: a step down is averaged at once.
+		// Frame 122 is the first to hear the file's 330 Hz again: a step down is kept out too.
 		Launch.Run(tuner, "frames 57");
 		string fallen = Launch.Run(tuner, "frames 1");
-		Assert.StartsWith("Frequency: 331.58 Hz  Note: G ", fallen);
-		Assert.DoesNotContain("Erratic", fallen);
+		Assert.StartsWith("Erratic Frequency: 331.5", fallen);
+		Assert.Contains("Frequency: 331.58 Hz  Note: A ", fallen);
 	}
 
 	[Fact]
