@@ -46,9 +46,7 @@ namespace PitchDetector{
 
 			for(int i = 0; i < samples.Length; i++){
 
-				float value = samples[i];
-
-				circularBuffer.Add(value);
+				circularBuffer.Add(samples[i]);
 
 			}
 			// Only the newest 500 samples are correlated.
