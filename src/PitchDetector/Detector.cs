@@ -64,13 +64,13 @@ namespace PitchDetector{
 			}
 			
 			int optLag=Rktot.Count-1;
-			float Rk0=Rktot[Rktot.Count-1].value; 
+			float RkMax=Rktot[Rktot.Count-1].value; 
 			
 			// Scans from the largest lag down and keeps the lag with the largest value, the
 			// smallest such lag on a tie.
 			for (int i=optLag-1;i>=0;i--){
-				if (Rktot[i].value>=Rk0){
-					Rk0=Rktot[i].value;
+				if (Rktot[i].value>=RkMax){
+					RkMax=Rktot[i].value;
 					optLag=i;
 				}
 			}
